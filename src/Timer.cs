@@ -1,0 +1,378 @@
+using System;
+using UnityEngine;
+using UnityScript;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class Timer : MonoBehaviour
+{
+	public Texture zero;
+
+	public Texture one;
+
+	public Texture two;
+
+	public Texture three;
+
+	public Texture four;
+
+	public Texture five;
+
+	public Texture six;
+
+	public Texture seven;
+
+	public Texture eight;
+
+	public Texture nine;
+
+	public Texture colon;
+
+	private float timeLeft;
+
+	private int timeLeftInt;
+
+	public int totalTime;
+
+	private int width;
+
+	private int height;
+
+	private float density;
+
+	private int screenHeight;
+
+	private int screenWidth;
+
+	private float offset;
+
+	private float X;
+
+	private float Y;
+
+	private int i;
+
+	private int j;
+
+	private int k;
+
+	private Texture t;
+
+	private Texture t1;
+
+	private Texture t2;
+
+	private Texture t3;
+
+	public Timer()
+	{
+		// Runs when the component is constructed, before inspector references are guaranteed to be
+		// assigned, so t to t3 may stay null until Update picks a digit.
+		t = zero;
+		t1 = zero;
+		t2 = zero;
+		t3 = zero;
+	}
+
+	public virtual void Start()
+	{
+		SetValues();
+		timeLeft = totalTime;
+		timeLeftInt = totalTime;
+		// Screen.dpi can be 0 on some platforms, which would make density infinite and break the
+		// layout.
+		density = Screen.width / Screen.dpi;
+		screenHeight = Screen.height;
+		screenWidth = Screen.width;
+		// With density 10, offset is 100 pixels, so the right edge of the digits sits 100 pixels
+		// from the right and 100 pixels from the top.
+		offset = 50 * density / 5;
+		X = screenWidth - offset;
+		Y = offset;
+	}
+
+	public virtual void SetValues()
+	{
+		float screenDensity = Screen.width / Screen.dpi;
+		// Every digit is sized from the zero texture, so all digit images are expected to share
+		// its size.
+		width = (int)(zero.width * screenDensity / 6);
+		height = (int)(zero.height * screenDensity / 6);
+	}
+
+	public virtual void Update()
+	{
+		if (timeLeftInt > 0)
+		{
+			timeLeft -= Time.deltaTime;
+			// Truncates toward zero, so the display shows a whole second until it is fully used
+			// up: at timeLeft 3.9 it shows 3, and at 0.5 it already shows 0 and the countdown
+			// stops.
+			timeLeftInt = UnityBuiltins.parseInt(timeLeft);
+		}
+		else
+		{
+			// Clamps to zero so the display never goes negative when the last frame's deltaTime
+			// overshoots.
+			timeLeft = 0;
+			timeLeftInt = 0;
+		}
+		if (timeLeftInt < 10)
+		{
+			int digit = timeLeftInt;
+			if (digit == 0)
+			{
+				t = zero;
+			}
+			else if (digit == 1)
+			{
+				t = one;
+			}
+			else if (digit == 2)
+			{
+				t = two;
+			}
+			else if (digit == 3)
+			{
+				t = three;
+			}
+			else if (digit == 4)
+			{
+				t = four;
+			}
+			else if (digit == 5)
+			{
+				t = five;
+			}
+			else if (digit == 6)
+			{
+				t = six;
+			}
+			else if (digit == 7)
+			{
+				t = seven;
+			}
+			else if (digit == 8)
+			{
+				t = eight;
+			}
+			else if (digit == 9)
+			{
+				t = nine;
+			}
+			Debug.Log((object)timeLeftInt);
+		}
+		else if (timeLeftInt < 60)
+		{
+			i = timeLeftInt / 10;
+			j = timeLeftInt - i * 10;
+			Debug.Log((object)RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)i, string.Empty), (object)j));
+			int tensDigit = i;
+			switch (tensDigit)
+			{
+			case 0:
+				t1 = zero;
+				break;
+			case 1:
+				t1 = one;
+				break;
+			case 2:
+				t1 = two;
+				break;
+			case 3:
+				t1 = three;
+				break;
+			case 4:
+				t1 = four;
+				break;
+			case 5:
+				t1 = five;
+				break;
+			case 6:
+				t1 = six;
+				break;
+			case 7:
+				t1 = seven;
+				break;
+			case 8:
+				t1 = eight;
+				break;
+			case 9:
+				t1 = nine;
+				break;
+			}
+			int onesDigit = j;
+			switch (onesDigit)
+			{
+			case 0:
+				t2 = zero;
+				break;
+			case 1:
+				t2 = one;
+				break;
+			case 2:
+				t2 = two;
+				break;
+			case 3:
+				t2 = three;
+				break;
+			case 4:
+				t2 = four;
+				break;
+			case 5:
+				t2 = five;
+				break;
+			case 6:
+				t2 = six;
+				break;
+			case 7:
+				t2 = seven;
+				break;
+			case 8:
+				t2 = eight;
+				break;
+			case 9:
+				t2 = nine;
+				break;
+			}
+		}
+		else
+		{
+			// Only one minutes digit is drawn, so from 600 seconds on k exceeds 9, no case
+			// matches, and t1 keeps its previous texture.
+			k = timeLeftInt / 60;
+			// Splits the seconds within the minute into tens and ones; for 125 seconds k is 2, i
+			// is 0 and j is 5, shown as 2:05.
+			i = (timeLeftInt - k * 60) / 10;
+			j = timeLeftInt - k * 60 - i * 10;
+			Debug.Log((object)RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)k, ":"), (object)i), (object)j));
+			int minutesDigit = k;
+			switch (minutesDigit)
+			{
+			case 0:
+				t1 = zero;
+				break;
+			case 1:
+				t1 = one;
+				break;
+			case 2:
+				t1 = two;
+				break;
+			case 3:
+				t1 = three;
+				break;
+			case 4:
+				t1 = four;
+				break;
+			case 5:
+				t1 = five;
+				break;
+			case 6:
+				t1 = six;
+				break;
+			case 7:
+				t1 = seven;
+				break;
+			case 8:
+				t1 = eight;
+				break;
+			case 9:
+				t1 = nine;
+				break;
+			}
+			int tensDigit = i;
+			switch (tensDigit)
+			{
+			case 0:
+				t2 = zero;
+				break;
+			case 1:
+				t2 = one;
+				break;
+			case 2:
+				t2 = two;
+				break;
+			case 3:
+				t2 = three;
+				break;
+			case 4:
+				t2 = four;
+				break;
+			case 5:
+				t2 = five;
+				break;
+			case 6:
+				t2 = six;
+				break;
+			case 7:
+				t2 = seven;
+				break;
+			case 8:
+				t2 = eight;
+				break;
+			case 9:
+				t2 = nine;
+				break;
+			}
+			int onesDigit = j;
+			switch (onesDigit)
+			{
+			case 0:
+				t3 = zero;
+				break;
+			case 1:
+				t3 = one;
+				break;
+			case 2:
+				t3 = two;
+				break;
+			case 3:
+				t3 = three;
+				break;
+			case 4:
+				t3 = four;
+				break;
+			case 5:
+				t3 = five;
+				break;
+			case 6:
+				t3 = six;
+				break;
+			case 7:
+				t3 = seven;
+				break;
+			case 8:
+				t3 = eight;
+				break;
+			case 9:
+				t3 = nine;
+				break;
+			}
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		// These thresholds must match the ones in Update, or a slot would be drawn with a texture
+		// chosen for another layout.
+		if (timeLeftInt < 10)
+		{
+			Graphics.DrawTexture(new Rect(X - (float)width, Y, (float)width, (float)height), t, (Material)null);
+		}
+		else if (timeLeftInt < 60)
+		{
+			// Each extra slot shifts left by one width plus 2 pixels, leaving a small gap before
+			// the ones digit.
+			Graphics.DrawTexture(new Rect(X - (float)(width * 2) - 2, Y, (float)width, (float)height), t1, (Material)null);
+			Graphics.DrawTexture(new Rect(X - (float)width, Y, (float)width, (float)height), t2, (Material)null);
+		}
+		else
+		{
+			Graphics.DrawTexture(new Rect(X - (float)(width * 4) - 2, Y, (float)width, (float)height), t1, (Material)null);
+			Graphics.DrawTexture(new Rect(X - (float)(width * 3) - 2, Y, (float)width, (float)height), colon, (Material)null);
+			Graphics.DrawTexture(new Rect(X - (float)(width * 2) - 2, Y, (float)width, (float)height), t2, (Material)null);
+			Graphics.DrawTexture(new Rect(X - (float)width, Y, (float)width, (float)height), t3, (Material)null);
+		}
+	}
+}
