@@ -106,10 +106,10 @@ public class Timer : MonoBehaviour
 		if (timeLeftInt > 0)
 		{
 			timeLeft -= Time.deltaTime;
-			// Truncates toward zero, so the display shows a whole second until it is fully used
-			// up: at timeLeft 3.9 it shows 3, and at 0.5 it already shows 0 and the countdown
-			// stops.
-			timeLeftInt = UnityBuiltins.parseInt(timeLeft);
+			// Rounds up, so the display shows a whole second until it is fully used up: at
+			// timeLeft 3.9 it shows 4, at 0.5 it shows 1, and once it reaches 0 it shows 0 and the
+			// countdown stops.
+			timeLeftInt = UnityBuiltins.parseInt(Mathf.Ceil(timeLeft));
 		}
 		else
 		{
