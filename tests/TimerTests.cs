@@ -9,6 +9,7 @@ public class TimerTests
 	public void CountsDownWholeSecondsToZero()
 	{
 		Assert.Equal(new[] { "3", "3", "3", "2", "2", "2", "2", "1", "1", "1", "1", "0", "0" }, Logs("3"));
+		Assert.Equal(new[] { "1:00", "1:00", "1:00", "59" }, Logs("60").Take(4));
 		Assert.Equal(new[] { "0" }, Logs("-5"));
 	}
 
