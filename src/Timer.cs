@@ -65,6 +65,8 @@ public class Timer : MonoBehaviour
 
 	private Texture t3;
 
+	private Texture t4;
+
 	public Timer()
 	{
 		// Runs when the component is constructed, before inspector references are guaranteed to be
@@ -80,9 +82,9 @@ public class Timer : MonoBehaviour
 		SetValues();
 		timeLeft = totalTime;
 		timeLeftInt = totalTime;
-		// Screen.dpi can be 0 on some platforms, which would make density infinite and break the
-		// layout.
-		density = Screen.width / Screen.dpi;
+		// Screen.dpi is 0 on platforms that can't report it; 96 dpi is assumed there, so density
+		// stays finite.
+		density = Screen.width / (Screen.dpi == 0 ? 96 : Screen.dpi);
 		screenHeight = Screen.height;
 		screenWidth = Screen.width;
 		// With density 10, offset is 100 pixels, so the right edge of the digits sits 100 pixels
@@ -94,7 +96,7 @@ public class Timer : MonoBehaviour
 
 	public virtual void SetValues()
 	{
-		float screenDensity = Screen.width / Screen.dpi;
+		float screenDensity = Screen.width / (Screen.dpi == 0 ? 96 : Screen.dpi);
 		// Every digit is sized from the zero texture, so all digit images are expected to share
 		// its size.
 		width = (int)(zero.width * screenDensity / 6);
@@ -239,15 +241,14 @@ public class Timer : MonoBehaviour
 		}
 		else
 		{
-			// Only one minutes digit is drawn, so from 600 seconds on k exceeds 9, no case
-			// matches, and t1 keeps its previous texture.
+			// From 600 seconds on, k has two digits: t1 shows its ones and t4 its tens.
 			k = timeLeftInt / 60;
 			// Splits the seconds within the minute into tens and ones; for 125 seconds k is 2, i
 			// is 0 and j is 5, shown as 2:05.
 			i = (timeLeftInt - k * 60) / 10;
 			j = timeLeftInt - k * 60 - i * 10;
 			Debug.Log((object)RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)k, ":"), (object)i), (object)j));
-			int minutesDigit = k;
+			int minutesDigit = k % 10;
 			switch (minutesDigit)
 			{
 			case 0:
@@ -279,6 +280,37 @@ public class Timer : MonoBehaviour
 				break;
 			case 9:
 				t1 = nine;
+				break;
+			}
+			int tensOfMinutesDigit = k / 10;
+			switch (tensOfMinutesDigit)
+			{
+			case 1:
+				t4 = one;
+				break;
+			case 2:
+				t4 = two;
+				break;
+			case 3:
+				t4 = three;
+				break;
+			case 4:
+				t4 = four;
+				break;
+			case 5:
+				t4 = five;
+				break;
+			case 6:
+				t4 = six;
+				break;
+			case 7:
+				t4 = seven;
+				break;
+			case 8:
+				t4 = eight;
+				break;
+			case 9:
+				t4 = nine;
 				break;
 			}
 			int tensDigit = i;
@@ -369,6 +401,10 @@ public class Timer : MonoBehaviour
 		}
 		else
 		{
+			if (timeLeftInt >= 600)
+			{
+				Graphics.DrawTexture(new Rect(X - (float)(width * 5) - 2, Y, (float)width, (float)height), t4, (Material)null);
+			}
 			Graphics.DrawTexture(new Rect(X - (float)(width * 4) - 2, Y, (float)width, (float)height), t1, (Material)null);
 			Graphics.DrawTexture(new Rect(X - (float)(width * 3) - 2, Y, (float)width, (float)height), colon, (Material)null);
 			Graphics.DrawTexture(new Rect(X - (float)(width * 2) - 2, Y, (float)width, (float)height), t2, (Material)null);

@@ -19,6 +19,7 @@ public class TimerTests
 		Assert.Equal(new[] { "7" }, LeftToRight("7"));
 		Assert.Equal(new[] { "4", "5" }, LeftToRight("45"));
 		Assert.Equal(new[] { "2", ":", "0", "5" }, LeftToRight("125"));
+		Assert.Equal(new[] { "1", "2", ":", "3", "4" }, LeftToRight("754"));
 	}
 
 	[Fact]
@@ -26,6 +27,7 @@ public class TimerTests
 	{
 		Assert.Equal("7 800 100 100 150", FirstFrame("7").Single());
 		Assert.Equal("7 1600 200 200 300", FirstFrame("7", "2000", "600", "100").Single());
+		Assert.Equal(FirstFrame("7", "1000", "600", "96"), FirstFrame("7", "1000", "600", "0"));
 	}
 
 	private static string[] Run(params string[] args)
