@@ -163,13 +163,13 @@ public class Timer : MonoBehaviour
 			{
 				t = nine;
 			}
-			Debug.Log((object)timeLeftInt);
+			Debug.Log(timeLeftInt);
 		}
 		else if (timeLeftInt < 60)
 		{
 			i = timeLeftInt / 10;
 			j = timeLeftInt - i * 10;
-			Debug.Log((object)RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)i, string.Empty), (object)j));
+			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(i, string.Empty), j));
 			int tensDigit = i;
 			switch (tensDigit)
 			{
@@ -247,7 +247,7 @@ public class Timer : MonoBehaviour
 			// is 0 and j is 5, shown as 2:05.
 			i = (timeLeftInt - k * 60) / 10;
 			j = timeLeftInt - k * 60 - i * 10;
-			Debug.Log((object)RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)k, ":"), (object)i), (object)j));
+			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(k, ":"), i), j));
 			int minutesDigit = k % 10;
 			switch (minutesDigit)
 			{
@@ -390,25 +390,25 @@ public class Timer : MonoBehaviour
 		// chosen for another layout.
 		if (timeLeftInt < 10)
 		{
-			Graphics.DrawTexture(new Rect(X - (float)width, Y, (float)width, (float)height), t, (Material)null);
+			Graphics.DrawTexture(new Rect(X - width, Y, width, height), t, null);
 		}
 		else if (timeLeftInt < 60)
 		{
 			// Each extra slot shifts left by one width plus 2 pixels, leaving a small gap before
 			// the ones digit.
-			Graphics.DrawTexture(new Rect(X - (float)(width * 2) - 2, Y, (float)width, (float)height), t1, (Material)null);
-			Graphics.DrawTexture(new Rect(X - (float)width, Y, (float)width, (float)height), t2, (Material)null);
+			Graphics.DrawTexture(new Rect(X - width * 2 - 2, Y, width, height), t1, null);
+			Graphics.DrawTexture(new Rect(X - width, Y, width, height), t2, null);
 		}
 		else
 		{
 			if (timeLeftInt >= 600)
 			{
-				Graphics.DrawTexture(new Rect(X - (float)(width * 5) - 2, Y, (float)width, (float)height), t4, (Material)null);
+				Graphics.DrawTexture(new Rect(X - width * 5 - 2, Y, width, height), t4, null);
 			}
-			Graphics.DrawTexture(new Rect(X - (float)(width * 4) - 2, Y, (float)width, (float)height), t1, (Material)null);
-			Graphics.DrawTexture(new Rect(X - (float)(width * 3) - 2, Y, (float)width, (float)height), colon, (Material)null);
-			Graphics.DrawTexture(new Rect(X - (float)(width * 2) - 2, Y, (float)width, (float)height), t2, (Material)null);
-			Graphics.DrawTexture(new Rect(X - (float)width, Y, (float)width, (float)height), t3, (Material)null);
+			Graphics.DrawTexture(new Rect(X - width * 4 - 2, Y, width, height), t1, null);
+			Graphics.DrawTexture(new Rect(X - width * 3 - 2, Y, width, height), colon, null);
+			Graphics.DrawTexture(new Rect(X - width * 2 - 2, Y, width, height), t2, null);
+			Graphics.DrawTexture(new Rect(X - width, Y, width, height), t3, null);
 		}
 	}
 }
