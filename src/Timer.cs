@@ -51,11 +51,11 @@ public class Timer : MonoBehaviour
 
 	private float Y;
 
-	private int i;
+	private int tensDigit;
 
-	private int j;
+	private int onesDigit;
 
-	private int k;
+	private int minutes;
 
 	private Texture t;
 
@@ -167,10 +167,9 @@ public class Timer : MonoBehaviour
 		}
 		else if (timeLeftInt < 60)
 		{
-			i = timeLeftInt / 10;
-			j = timeLeftInt - i * 10;
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(i, string.Empty), j));
-			int tensDigit = i;
+			tensDigit = timeLeftInt / 10;
+			onesDigit = timeLeftInt - tensDigit * 10;
+			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(tensDigit, string.Empty), onesDigit));
 			switch (tensDigit)
 			{
 			case 0:
@@ -204,7 +203,6 @@ public class Timer : MonoBehaviour
 				t1 = nine;
 				break;
 			}
-			int onesDigit = j;
 			switch (onesDigit)
 			{
 			case 0:
@@ -241,14 +239,14 @@ public class Timer : MonoBehaviour
 		}
 		else
 		{
-			// From 600 seconds on, k has two digits: t1 shows its ones and t4 its tens.
-			k = timeLeftInt / 60;
-			// Splits the seconds within the minute into tens and ones; for 125 seconds k is 2, i
-			// is 0 and j is 5, shown as 2:05.
-			i = (timeLeftInt - k * 60) / 10;
-			j = timeLeftInt - k * 60 - i * 10;
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(k, ":"), i), j));
-			int minutesDigit = k % 10;
+			// From 600 seconds on, minutes has two digits: t1 shows its ones and t4 its tens.
+			minutes = timeLeftInt / 60;
+			// Splits the seconds within the minute into tens and ones; for 125 seconds minutes is
+			// 2, tensDigit is 0 and onesDigit is 5, shown as 2:05.
+			tensDigit = (timeLeftInt - minutes * 60) / 10;
+			onesDigit = timeLeftInt - minutes * 60 - tensDigit * 10;
+			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(minutes, ":"), tensDigit), onesDigit));
+			int minutesDigit = minutes % 10;
 			switch (minutesDigit)
 			{
 			case 0:
@@ -282,7 +280,7 @@ public class Timer : MonoBehaviour
 				t1 = nine;
 				break;
 			}
-			int tensOfMinutesDigit = k / 10;
+			int tensOfMinutesDigit = minutes / 10;
 			switch (tensOfMinutesDigit)
 			{
 			case 1:
@@ -313,7 +311,6 @@ public class Timer : MonoBehaviour
 				t4 = nine;
 				break;
 			}
-			int tensDigit = i;
 			switch (tensDigit)
 			{
 			case 0:
@@ -347,7 +344,6 @@ public class Timer : MonoBehaviour
 				t2 = nine;
 				break;
 			}
-			int onesDigit = j;
 			switch (onesDigit)
 			{
 			case 0:
